@@ -1,0 +1,28 @@
+using System;
+
+namespace IOCDemo1
+{
+    public class EmailSender
+    {
+        
+        /// <summary>
+        /// Writes with Console.Write, so no newline follows the message.
+        /// </summary>
+        public void Send(string msg)
+        {
+            Console.Write("Frome email: " + msg);
+        }
+    }
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            string Msg = "新年快乐！过节费5000.";
+            EmailSender serder = new EmailSender();
+            serder.Send(Msg);
+
+            // Blocks until a key is pressed so the console window stays open to show the output.
+            Console.ReadKey();
+        }
+    }
+}
