@@ -5,7 +5,8 @@ namespace MessageService2
         public enum SendType
         {
             Email,
-            SMS
+            SMS,
+            Log
         }
 
         private SendType sendType;
@@ -31,6 +32,10 @@ namespace MessageService2
                 case SendType.SMS:
                     var smsSender = new SMSSender();
                     smsSender.Send(msg);
+                    break;
+                case SendType.Log:
+                    var logSender = new LogSender();
+                    logSender.Send(msg);
                     break;
             }
         }

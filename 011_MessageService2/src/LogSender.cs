@@ -1,0 +1,10 @@
+namespace MessageService2
+{
+    internal class LogSender
+    {
+        public void Send(string msg)
+        {
+            System.Console.Write("Frome log: " + msg);
+        }
+    }
+}

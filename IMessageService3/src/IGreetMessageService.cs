@@ -1,0 +1,7 @@
+namespace IMessageService3
+{
+    public interface IGreetMessageService
+    {
+        void Greet(string msg);
+    }
+}

@@ -1,0 +1,7 @@
+namespace IMessageService4
+{
+    public interface IGreetMessageService
+    {
+        void Greet(string msg);
+    }
+}

@@ -1,0 +1,7 @@
+namespace IMessageService5
+{
+    public interface IGreetMessageService
+    {
+        void Greet(string msg);
+    }
+}

@@ -1,0 +1,7 @@
+namespace ISendTools3
+{
+    public interface ISendable
+    {
+        void Send(string msg);
+    }
+}

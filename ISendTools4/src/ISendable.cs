@@ -1,0 +1,7 @@
+namespace ISendTools4
+{
+    public interface ISendable
+    {
+        void Send(string msg);
+    }
+}

@@ -1,0 +1,7 @@
+namespace ISendTools5
+{
+    public interface ISendable
+    {
+        void Send(string msg);
+    }
+}
