@@ -31,25 +31,25 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("012_IOCDemo0", "IOCDemo0", "Frome email: 新年快乐！过节费5000.")]
-        [InlineData("009_IOCDemo1", "IOCDemo1", "Frome email: 新年快乐！过节费5000.")]
-        [InlineData("008_IOCDemo2", "IOCDemo2", "Frome log: 新年快乐！过节费5000.")]
-        [InlineData("003_IOCDemo3", "IOCDemo3", "Frome email: 新年快乐！过节费5000.")]
-        [InlineData("002_IOCDemo4", "IOCDemo4", "Frome SMS: 新年快乐！ 过节费5000.")]
-        [InlineData("013_IOCDemo4", "IOCDemo4_", "Frome email: 新年快乐！ 过节费5000.")]
-        [InlineData("014_IOCDemo5", "IOCDemo5", "Frome SMS: 新年快乐！ 过节费5000.\r\nFrome email: 新年快乐！ 过节费5000.")]
-        public void ProgramGreetsUntilAKeyIsPressed(string folder, string program, string greeting)
+        [InlineData("IOCDemo0", "Frome email: 新年快乐！过节费5000.")]
+        [InlineData("IOCDemo1", "Frome email: 新年快乐！过节费5000.")]
+        [InlineData("IOCDemo2", "Frome log: 新年快乐！过节费5000.")]
+        [InlineData("IOCDemo3", "Frome email: 新年快乐！过节费5000.")]
+        [InlineData("IOCDemo4", "Frome SMS: 新年快乐！ 过节费5000.")]
+        [InlineData("IOCDemo4_", "Frome email: 新年快乐！ 过节费5000.")]
+        [InlineData("IOCDemo5", "Frome SMS: 新年快乐！ 过节费5000.\r\nFrome email: 新年快乐！ 过节费5000.")]
+        public void ProgramGreetsUntilAKeyIsPressed(string program, string greeting)
         {
-            Assert.Contains(greeting, Run(Path.Combine(Root, folder, OutPath), program));
+            Assert.Contains(greeting, Run(Path.Combine(Root, program, OutPath), program));
         }
 
         [Theory]
-        [InlineData("002_IOCDemo4", "IOCDemo4")]
-        [InlineData("013_IOCDemo4", "IOCDemo4_")]
-        public void SendToolFactoryReportsAMissingAssemblyAndNothingIsSent(string folder, string program)
+        [InlineData("IOCDemo4")]
+        [InlineData("IOCDemo4_")]
+        public void SendToolFactoryReportsAMissingAssemblyAndNothingIsSent(string program)
         {
             string copy = Directory.CreateTempSubdirectory().FullName;
-            foreach (string file in Directory.GetFiles(Path.Combine(Root, folder, OutPath)))
+            foreach (string file in Directory.GetFiles(Path.Combine(Root, program, OutPath)))
             {
                 File.Copy(file, Path.Combine(copy, Path.GetFileName(file)));
             }
