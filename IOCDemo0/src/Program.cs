@@ -6,8 +6,8 @@ namespace IOCDemo0
     {
         static void Main(string[] args)
         {
-            var email = "新年快乐！过节费5000.";
-            Console.Write($"Frome email: {email}");
+            var message = "新年快乐！过节费5000.";
+            Console.Write($"Frome email: {message}");
             // Blocks until a key is pressed, so the console window stays open.
             Console.ReadKey();
         }

@@ -17,9 +17,9 @@ namespace IOCDemo1
     {
         static void Main(string[] args)
         {
-            string Msg = "新年快乐！过节费5000.";
-            EmailSender serder = new EmailSender();
-            serder.Send(Msg);
+            string msg = "新年快乐！过节费5000.";
+            EmailSender sender = new EmailSender();
+            sender.Send(msg);
 
             // Blocks until a key is pressed so the console window stays open to show the output.
             Console.ReadKey();

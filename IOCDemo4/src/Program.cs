@@ -8,15 +8,14 @@ namespace IOCDemo4
     {
         private static void Main(string[] args)
         {
-            string test = @"新年快乐！ 过节费5000.";
-            ISendable sendTool = null;
-            sendTool  = SendToolFactory.GetInstance();
+            string message = @"新年快乐！ 过节费5000.";
+            ISendable sendTool = SendToolFactory.GetInstance();
             // A null tool means loading failed or the configured type does not implement
             // ISendable; the greeting is then skipped.
             if (sendTool != null)
             {
-                IMessageService4.IGreetMessageService greetMSG = new GreetMessageService(sendTool);
-                greetMSG.Greet(test);
+                IMessageService4.IGreetMessageService greetMessageService = new GreetMessageService(sendTool);
+                greetMessageService.Greet(message);
             }
             // Keeps the console window open until a key is pressed.
             Console.ReadKey();

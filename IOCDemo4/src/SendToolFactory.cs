@@ -10,12 +10,12 @@ namespace IOCDemo4
     {
         public static ISendable GetInstance()
         {
-            string assemblyName = GetAssembly();
-            string typeName = GetObjectType();
+            string assemblyPath = GetAssemblyPath();
+            string typeName = GetTypeName();
 
             try
             {
-                Assembly assembly = Assembly.LoadFile(assemblyName);
+                Assembly assembly = Assembly.LoadFile(assemblyPath);
                 object instance = assembly.CreateInstance(typeName);
                 // A type that loads but does not implement ISendable yields null here rather than
                 // an exception.
@@ -29,14 +29,14 @@ namespace IOCDemo4
             }
         }
 
-        private static string GetAssembly()
+        private static string GetAssemblyPath()
         {
             // The configured file name is resolved against the application's base directory.
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager
              .AppSettings["AssemblyString"]);
         }
 
-        private static string GetObjectType()
+        private static string GetTypeName()
         {
             return ConfigurationManager.AppSettings["TypeString"];
         }

@@ -12,14 +12,14 @@ namespace IOCDemo4_
     {
         public static ISendTools4.ISendable GetInstance()
         {
-            string binPath = GetAssembly();
-            string typeString = GetObjectType();
+            string assemblyPath = GetAssemblyPath();
+            string typeName = GetTypeName();
             try
             {
-                // LoadFile needs an absolute path, which is why GetAssembly joins the setting to
+                // LoadFile needs an absolute path, which is why GetAssemblyPath joins the setting to
                 // the base directory.
-                Assembly assembly = Assembly.LoadFile(binPath);
-                object objectInstance = assembly.CreateInstance(typeString);
+                Assembly assembly = Assembly.LoadFile(assemblyPath);
+                object objectInstance = assembly.CreateInstance(typeName);
                 // CreateInstance returns null for an unknown type name, and the cast returns null
                 // for a wrong type.
                 return objectInstance as ISendTools4.ISendable;
@@ -31,17 +31,14 @@ namespace IOCDemo4_
                 return null;
             }
         }
-        private static string GetAssembly()
+        private static string GetAssemblyPath()
         {
             string appSetStr = ConfigurationManager.AppSettings["AssemblyString"];
-            string appPath = AppDomain.CurrentDomain.BaseDirectory;
-            string str = Path.Combine(appPath, appSetStr);
-            return (str);
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, appSetStr);
         }
-        private static string GetObjectType()
+        private static string GetTypeName()
         {
-            string appSetStr = ConfigurationManager.AppSettings["TypeString"];
-            return appSetStr;
+            return ConfigurationManager.AppSettings["TypeString"];
         }
     }
 }
