@@ -1,5 +1,4 @@
 using System;
-using IOCDemo4_;
 using MessageService4;
 using ISendTools4;
 
@@ -17,7 +16,7 @@ namespace IOCDemo4_
             {
                 GreetMessageService gms = new GreetMessageService(tool);
                 gms.Greet(msg);
-                }
+            }
             Console.ReadKey();
         }
     }

@@ -21,8 +21,4 @@ namespace MessageService4
             this.greetTool.Send(msg);
         }
     }
-
-
-
-
 }

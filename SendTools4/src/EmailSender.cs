@@ -11,10 +11,10 @@ namespace SendTools4
             Console.Write("Frome email: " + msg);
         }
     }
-      /// <summary>
-      /// Same contract as EmailSender; only the channel label differs.
-      /// </summary>
-      public class SMSSender : ISendable
+    /// <summary>
+    /// Same contract as EmailSender; only the channel label differs.
+    /// </summary>
+    public class SMSSender : ISendable
     {
         public void Send(string msg)
         {

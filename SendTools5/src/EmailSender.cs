@@ -3,7 +3,7 @@ using ISendTools5;
 
 namespace SendTools5
 {
-    public  class EmailSender : ISendable
+    public class EmailSender : ISendable
     {
         public void Send(String msg)
         {
