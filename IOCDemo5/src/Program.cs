@@ -38,7 +38,7 @@ namespace IOCDemo5
 
             //配置模式：手动依赖注入（DI）
             var configuration = new ConfigurationBuilder();
-            // The file is read from the working directory; if it is missing, the build throws
+            // The file is read from the program's base directory; if it is missing, the build throws
             // before any second greeting is sent.
             configuration.AddJsonFile("autofac.json");
             var module = new ConfigurationModule(configuration.Build());
